@@ -17,6 +17,7 @@ namespace WebApplication2
             {
                 this.dgrMap.Height = "100%";
                 this.dgrMap.Width = "100%";
+                this.GenerateDiagram();
             }
         }
         public void GenerateDiagram()
@@ -62,7 +63,7 @@ namespace WebApplication2
 
             Syncfusion.JavaScript.DataVisualization.Models.Collections.Collection children3 = new Syncfusion.JavaScript.DataVisualization.Models.Collections.Collection();
             children3.Add(this.CreateDiagramNode("getmaildetailaboutorder", 100, 40, "white", "Get mail detail\\nabout order", 190, 20, false));
-            children3.Add(this.CreateDiagramNode("pakingitem", 100, 40, "white", "Get mail detail\\nabout order", 350, 20, false));
+            children3.Add(this.CreateDiagramNode("pakingitem", 100, 40, "white", "Packing item", 350, 20, false));
 
             lanes.Add(this.CreateLane("stackCanvas3", "SHOP", 50, this.lightColor, 120, children3));
             Syncfusion.JavaScript.DataVisualization.Models.Collections.Collection children4 = new Syncfusion.JavaScript.DataVisualization.Models.Collections.Collection();
