@@ -38,15 +38,15 @@ namespace WebApplication2
             header1.Height = 50;
             header1.FillColor = darkColor;
             header1.FontSize = 11;
-            newSwimlane.Header = header1 as Syncfusion.JavaScript.DataVisualization.Models.Diagram.Header;
+            newSwimlane.Header = header1;
             newSwimlane.FillColor = darkColor;
             newSwimlane.Orientation = "horizontal";
             newSwimlane.OffsetX = 350;
             newSwimlane.OffsetY = 290;
             newSwimlane.Height = 100;
             newSwimlane.Width = 650;
-            newSwimlane.Lanes = this.CreateLanes() as Syncfusion.JavaScript.DataVisualization.Models.Collections.Collection;
-            newSwimlane.Phases = this.CreatePhases() as Syncfusion.JavaScript.DataVisualization.Models.Collections.Collection;
+            newSwimlane.Lanes = this.CreateLanes();
+            newSwimlane.Phases = this.CreatePhases();
             this.dgrMap.Model.Nodes.Add(newSwimlane);
         }
         Syncfusion.JavaScript.DataVisualization.Models.Collections.Collection CreateLanes()
@@ -172,7 +172,7 @@ namespace WebApplication2
             node.MarginLeft = mLeft;
             node.MarginTop = mTop;
 
-            return node as Syncfusion.JavaScript.DataVisualization.Models.Diagram.Node;
+            return node;
         }
     }
 }
