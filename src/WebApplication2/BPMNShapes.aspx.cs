@@ -114,10 +114,9 @@ namespace WebApplication2
             decorator.Width = 10;
             decorator.Height = 10;
             connector1.TargetDecorator = decorator;
-            Syncfusion.JavaScript.DataVisualization.Models.Collections.Collection segments = connector1.Segments;
             Syncfusion.JavaScript.DataVisualization.Models.Diagram.Segment segment = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Segment();
             segment.Type = Syncfusion.JavaScript.DataVisualization.DiagramEnums.Segments.Straight ;
-            segments.Add(segment );
+            connector1.Segments.Add(segment );
             return connector1;
         }
         Syncfusion.JavaScript.DataVisualization.Models.Collections.Collection CreatePhases()
@@ -156,12 +155,10 @@ namespace WebApplication2
             node.Width = width;
             node.Height = height;
             node.FillColor = fillColor;
-            Syncfusion.JavaScript.DataVisualization.Models.Collections.Collection labels = node.Labels;
-
             Syncfusion.JavaScript.DataVisualization.Models.Diagram.Label labelsNode = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Label();
             labelsNode.Text = text;
             labelsNode.FontSize = 11;
-            labels.Add(labelsNode);
+            node.Labels.Add(labelsNode);
 
             if(path)
             {
