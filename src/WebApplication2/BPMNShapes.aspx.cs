@@ -33,12 +33,12 @@ namespace WebApplication2
             Syncfusion.JavaScript.DataVisualization.Models.Diagram.SwimLane newSwimlane = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.SwimLane();
             newSwimlane.Type = "swimlane";
             newSwimlane.Name = "swimlane";
-            Syncfusion.JavaScript.DataVisualization.Models.Diagram.Header header1 = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Header();
-            header1.Text = "ONLINE PURCHASE STATUS";
-            header1.Height = 50;
-            header1.FillColor = darkColor;
-            header1.FontSize = 11;
-            newSwimlane.Header = header1;
+            Syncfusion.JavaScript.DataVisualization.Models.Diagram.Header header = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Header();
+            header.Text = "ONLINE PURCHASE STATUS";
+            header.Height = 50;
+            header.FillColor = darkColor;
+            header.FontSize = 11;
+            newSwimlane.Header = header;
             newSwimlane.FillColor = darkColor;
             newSwimlane.Orientation = "horizontal";
             newSwimlane.OffsetX = 350;
@@ -79,13 +79,13 @@ namespace WebApplication2
         {
             Syncfusion.JavaScript.DataVisualization.Models.Diagram.Lane lane = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Lane();
             lane.Name = name;
-            Syncfusion.JavaScript.DataVisualization.Models.Diagram.Header header1 = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Header();
-            header1.Text = hText;
-            header1.Width = hWidth;
-            header1.FillColor = darkColor;
-            header1.FontSize = 11;
+            Syncfusion.JavaScript.DataVisualization.Models.Diagram.Header header = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Header();
+            header.Text = hText;
+            header.Width = hWidth;
+            header.FillColor = darkColor;
+            header.FontSize = 11;
             lane.FillColor = fillColor;
-            lane.Header = header1;
+            lane.Header = header;
             lane.Height = height;
             lane.Children = children;
             return lane;
@@ -101,23 +101,23 @@ namespace WebApplication2
             this.dgrMap.Connectors.Add(this.GenerateDiagramConnector("connector7", "deliveryonthataddress", "getitItem"));
 
         }
-        Syncfusion.JavaScript.DataVisualization.Models.Diagram.Connector GenerateDiagramConnector(string name,string sName, string Tname)
+        Syncfusion.JavaScript.DataVisualization.Models.Diagram.Connector GenerateDiagramConnector(string name,string sourceName, string targetName)
         {
-            Syncfusion.JavaScript.DataVisualization.Models.Diagram.Connector connector1 = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Connector();
-            connector1.Name = name;
-            connector1.SourceNode = sName;
-            connector1.TargetNode = Tname;
-            connector1.LineColor = "#606060";
+            Syncfusion.JavaScript.DataVisualization.Models.Diagram.Connector connector = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Connector();
+            connector.Name = name;
+            connector.SourceNode = sourceName;
+            connector.TargetNode = targetName;
+            connector.LineColor = "#606060";
             Syncfusion.JavaScript.DataVisualization.Models.Diagram.Decorator decorator = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Decorator();
             decorator.Shape = Syncfusion.JavaScript.DataVisualization.DiagramEnums.DecoratorShapes.Arrow;
             decorator.BorderColor = "#606060";
             decorator.Width = 10;
             decorator.Height = 10;
-            connector1.TargetDecorator = decorator;
+            connector.TargetDecorator = decorator;
             Syncfusion.JavaScript.DataVisualization.Models.Diagram.Segment segment = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Segment();
             segment.Type = Syncfusion.JavaScript.DataVisualization.DiagramEnums.Segments.Straight ;
-            connector1.Segments.Add(segment );
-            return connector1;
+            connector.Segments.Add(segment );
+            return connector;
         }
         Syncfusion.JavaScript.DataVisualization.Models.Collections.Collection CreatePhases()
         {
@@ -155,10 +155,10 @@ namespace WebApplication2
             node.Width = width;
             node.Height = height;
             node.FillColor = fillColor;
-            Syncfusion.JavaScript.DataVisualization.Models.Diagram.Label labelsNode = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Label();
-            labelsNode.Text = text;
-            labelsNode.FontSize = 11;
-            node.Labels.Add(labelsNode);
+            Syncfusion.JavaScript.DataVisualization.Models.Diagram.Label label = new Syncfusion.JavaScript.DataVisualization.Models.Diagram.Label();
+            label.Text = text;
+            label.FontSize = 11;
+            node.Labels.Add(label);
 
             if(path)
             {
